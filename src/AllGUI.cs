@@ -55,7 +55,7 @@ public class AllGUI : MonoBehaviour {
 		}
 		
 		if (gameObject.name == "tilt") {
-			PlayerPrefs.SetString("isGravity", "ture");	
+			PlayerPrefs.SetString("isGravity", "true");	
 		}
 		if (gameObject.name == "touch") {
 			PlayerPrefs.SetString("isGravity", "false");	
