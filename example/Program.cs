@@ -28,9 +28,10 @@ public static class Host {
 
 	public static void Line(Dictionary<string, GameObject> all, string line) {
 		Input.held = line == "C" ? KeyCode.C : null;
+		float.TryParse(line, out var seconds);
 		foreach (var o in all.Values) {
 			o.SendMessage("Update");
-			if (float.TryParse(line, out var seconds)) o.components.ForEach(c => c.Pass(seconds));
+			o.components.ForEach(c => c.Pass(seconds));
 		}
 		all.GetValueOrDefault(line)?.SendMessage("OnMouseDown");
 	}
